@@ -512,6 +512,7 @@ namespace RenmeTor
             this.cmbType.Name = "cmbType";
             this.cmbType.Size = new System.Drawing.Size(354, 21);
             this.cmbType.TabIndex = 9;
+            this.cmbType.SelectedIndexChanged += new System.EventHandler(this.cmbType_SelectedIndexChanged);
             // 
             // label5
             // 

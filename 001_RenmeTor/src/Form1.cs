@@ -670,11 +670,11 @@ namespace RenmeTor
             rptData.Footer2 = txtRepFooter2.Text;
             rptData.Footer3 = txtRepFooter3.Text;
             rptData.Footer4 = txtRepFooter4.Text;
-            // Each size is read back into the same box on load (txtHfs, txtDfs, txtFfs, txtQfs),
-            // so a layout reopens with the same number in each box. Change save and load together.
-            rptData.DetailFontSize=clsModule.ToInt32( txtHfs.Text);
-            rptData.FooterFontSize= clsModule.ToInt32(txtDfs.Text);
-            rptData.HeaderFontSize= clsModule.ToInt32( txtFfs.Text);
+            // Each box is stored under the column its label names and read back into the same box
+            // on load (txtHfs, txtDfs, txtFfs, txtQfs). Change save and load together.
+            rptData.HeaderFontSize=clsModule.ToInt32( txtHfs.Text);
+            rptData.DetailFontSize= clsModule.ToInt32(txtDfs.Text);
+            rptData.FooterFontSize= clsModule.ToInt32( txtFfs.Text);
             rptData.QrFontSize= clsModule.ToInt32( txtQfs.Text);
             rptData.HeaderHi = clsModule.ToInt32(txtHeaderHi.Text);
             rptData.FooterHi = clsModule.ToInt32(txtFooterHi.Text);
@@ -1033,9 +1033,9 @@ namespace RenmeTor
                 txtRepFooter3.Text = xRept.Footer3;
                 txtRepFooter4.Text = xRept.Footer4;
 
-                txtHfs.Text = xRept.DetailFontSize.ToString();
-                txtDfs.Text = clsModule.ToString(xRept.FooterFontSize);
-                txtFfs.Text = clsModule.ToString(xRept.HeaderFontSize);
+                txtHfs.Text = xRept.HeaderFontSize.ToString();
+                txtDfs.Text = clsModule.ToString(xRept.DetailFontSize);
+                txtFfs.Text = clsModule.ToString(xRept.FooterFontSize);
                 txtQfs.Text = clsModule.ToString(xRept.QrFontSize);
                 txtHeaderHi.Text = clsModule.ToString(xRept.HeaderHi);
                 txtFooterHi.Text = clsModule.ToString(xRept.FooterHi);

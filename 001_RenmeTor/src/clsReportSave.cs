@@ -707,9 +707,9 @@ namespace RenmeTor
             try
             {
                 // Top 1 limits the check to a single row, and the DBNull test guards the value
-                // read from it.
+                // read from it. A layout that is not stored is refused.
                 Dt = clsDbase.GetAnyDataTable("Select Top 1 Rid As Rid From tblReportsOffline Where Rid =" + ItemID);
-                if (Dt.Rows.Count >= 1 && !(Dt.Rows[0]["Rid"] is DBNull))
+                if (Dt.Rows.Count < 1 || Dt.Rows[0]["Rid"] is DBNull)
                 {
                     Msg = clsModule.Sty_Ar ? "لا يمكن حذفه ؟" : "Can't delet item ?";
                     return 0;
@@ -720,8 +720,11 @@ namespace RenmeTor
                     Dt.Clear();
                 }
 
-                // Only detail rows matching the RID are targeted by this statement.
+                // The layout's column rows go first, then its own row.
                 clsDbase.SaveAnyDataTable("Delete from tblReportOfflineDetail Where Rid = " + ItemID);
+                SqlCommand SComm_DB3 = new SqlCommand("Delete from tblReportsOffline Where Rid = @Rid", clsModule.DB_SQLConn, clsModule.mySqlTrans);
+                SComm_DB3.Parameters.AddWithValue("@Rid", ItemID);
+                SComm_DB3.ExecuteNonQuery();
                 return 1;
             }
             catch (System.Exception ex)

@@ -294,6 +294,51 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Voucher_OffersTheVoucherColumns()
+        {
+            Get<TabControl>("tabControl1").SelectedIndex = 3;
+            Get<Button>("button5").PerformClick();
+            Grid.CurrentCell = Grid.Rows[0].Cells[0];
+
+            Get<ComboBox>("cmbType").SelectedIndex = 2;
+
+            Assert.Equal(new[] { "debit", "credit", "account number", "account name", "date", "note" },
+                ((DataGridViewComboBoxColumn)Grid.Columns["ColName"]).Items.Cast<string>());
+        }
+
+        [Fact]
+        public void Delete_RemovesTheLayoutFromTheListAndBothTables()
+        {
+            string name = NewName();
+            Fill(name);
+            Save();
+            int rid = RidOf(name);
+            Open(name);
+
+            Answering(DialogResult.Yes, () => Click("toolStripButton4"));
+
+            Assert.DoesNotContain(List.Items.Cast<clsModule.ItemData>(), i => i.Text == name);
+            Assert.Null(Stored(rid));
+            Assert.Empty(Columns(rid));
+        }
+
+        [Fact]
+        public void FontSizes_AreStoredUnderTheColumnsTheirLabelsName()
+        {
+            string name = NewName();
+            Fill(name);
+            Type("txtHfs", "14");
+            Type("txtDfs", "9");
+            Type("txtFfs", "8");
+            Save();
+
+            DataRow row = Stored(RidOf(name));
+            Assert.Equal(new object[] { 14, 9, 8 }, new[] { row["HeaderFontSize"], row["DetailFontSize"], row["FooterFontSize"] });
+            Open(name);
+            Assert.Equal(new[] { "14", "9", "8" }, new[] { Text("txtHfs"), Text("txtDfs"), Text("txtFfs") });
+        }
+
+        [Fact]
         public void Details_AddPutsARowAndDelRemovesTheCurrentOne()
         {
             AddColumn("code", "Code", "80");
