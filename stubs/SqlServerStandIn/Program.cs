@@ -113,8 +113,9 @@ sealed class Session
                 }
             }
         }
-        catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is SocketException)
+        catch (Exception ex)
         {
+            // One connection's fault closes that connection, not the server.
             Console.Error.WriteLine("connection closed: " + ex.Message);
         }
         finally
@@ -401,24 +402,29 @@ sealed class Session
         int request = r.U16();
         var w = new Writer();
         byte[] current = BitConverter.GetBytes(transaction);
-        switch (request)
+        try
         {
-            case 5: // begin
-                Run("BEGIN");
-                transaction++;
-                w.EnvChange(8, Writer.BVarbyte(BitConverter.GetBytes(transaction)), Writer.BVarbyte(new byte[0]));
-                break;
-            case 7: // commit
-            case 8: // rollback
-                Run(request == 7 ? "COMMIT" : "ROLLBACK");
-                w.EnvChange((byte)(request == 7 ? 9 : 10), Writer.BVarbyte(new byte[0]), Writer.BVarbyte(current));
-                break;
-            default:
-                w.Error(50000, $"Transaction request {request} is not supported.").Done(0xFD, 0x02, 0);
-                Send(w);
-                return;
+            switch (request)
+            {
+                case 5: // begin
+                    Run("BEGIN");
+                    transaction++;
+                    w.EnvChange(8, Writer.BVarbyte(BitConverter.GetBytes(transaction)), Writer.BVarbyte(new byte[0]));
+                    break;
+                case 7: // commit
+                case 8: // rollback
+                    Run(request == 7 ? "COMMIT" : "ROLLBACK");
+                    w.EnvChange((byte)(request == 7 ? 9 : 10), Writer.BVarbyte(new byte[0]), Writer.BVarbyte(current));
+                    break;
+                default:
+                    throw new InvalidOperationException($"Transaction request {request} is not supported.");
+            }
+            w.Done(0xFD, 0, 0);
         }
-        w.Done(0xFD, 0, 0);
+        catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException)
+        {
+            w = new Writer().Error(50000, ex.Message).Done(0xFD, 0x02, 0);
+        }
         Send(w);
     }
 

@@ -247,17 +247,20 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void EmptyOptionalText_IsStoredNullAndReadBackEmpty()
+        public void EmptyBoxes_StoreNullTextAndZeroNumbers_AndReadBackEmpty()
         {
             string name = NewName();
             Fill(name);
             Type("txtLHeader1", "");
+            Type("txtWid", "");
             Save();
 
             Assert.Equal(DBNull.Value, Stored(RidOf(name))["LHead1"]);
+            Assert.Equal(0, Stored(RidOf(name))["ReportWidth"]);
             Type("txtLHeader1", "left over");
             Open(name);
             Assert.Equal("", Text("txtLHeader1"));
+            Assert.Equal("0", Text("txtWid"));
         }
 
         [Fact]
