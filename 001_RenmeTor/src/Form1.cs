@@ -28,10 +28,11 @@ namespace RenmeTor
 
         /// <summary>
         /// Removes the row holding the current cell, which is not necessarily a highlighted row.
+        /// Nothing is removed without a current cell or when it is on the new-row placeholder.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-            if (dataGridView1.Rows.Count <= 0)
+            if (dataGridView1.Rows.Count <= 0 || dataGridView1.CurrentCell == null || dataGridView1.CurrentRow.IsNewRow)
             {
                 return;
             }
@@ -297,8 +298,8 @@ namespace RenmeTor
 
         /// <summary>
         /// Refills listBox1 with one entry per stored layout, in RID order. Each entry shows ENa
-        /// and carries RID as its ComboID, which load and delete read back. Any error is swallowed,
-        /// and the list keeps whatever was added before the error, possibly nothing.
+        /// and carries RID as its ComboID, which load and delete read back. An error is shown, and
+        /// the list keeps whatever was added before it, possibly nothing.
         /// </summary>
         private void ReadReports()
         {
@@ -317,8 +318,9 @@ namespace RenmeTor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -329,7 +331,10 @@ namespace RenmeTor
             openFileDialog1.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp; *.png)|*.jpg; *.jpeg; *.gif; *.bmp; *.png";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                HeaderImage.Image = new Bitmap(openFileDialog1.FileName);
+                // Read from a copy in memory, so the file is not kept locked.
+                Image old = HeaderImage.Image;
+                HeaderImage.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog1.FileName)));
+                old?.Dispose();
             }
         }
 
@@ -340,17 +345,22 @@ namespace RenmeTor
             openFileDialog1.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp; *.png)|*.jpg; *.jpeg; *.gif; *.bmp; *.png";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                FooterImage.Image = new Bitmap(openFileDialog1.FileName);
+                // Read from a copy in memory, so the file is not kept locked.
+                Image old = FooterImage.Image;
+                FooterImage.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog1.FileName)));
+                old?.Dispose();
             }
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
+            FooterImage.Image?.Dispose();
             FooterImage.Image = null;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
+            HeaderImage.Image?.Dispose();
             HeaderImage.Image = null;
         }
 
@@ -549,11 +559,10 @@ namespace RenmeTor
             try
             {
                 byte[] imageBytes = Convert.FromBase64String(base64String);
-                using (var ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
-                {
-                    ms.Write(imageBytes, 0, imageBytes.Length);
-                    return System.Drawing.Image.FromStream(ms, true);
-                }
+                // The image reads from its stream for as long as it lives, so the stream stays open.
+                var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
+                ms.Write(imageBytes, 0, imageBytes.Length);
+                return System.Drawing.Image.FromStream(ms, true);
             }
             catch (Exception)
             {
@@ -716,20 +725,26 @@ namespace RenmeTor
 
             clsReportSave xClass = new clsReportSave();
             // Mode 2 is sent only after a stored layout has been loaded (GetEdit); mode 1 is sent
-            // otherwise. The form is cleared only after a new save, so an edited layout stays on
-            // screen.
+            // otherwise. Success is shown only when a RID comes back, and the form is cleared only
+            // after a new save succeeds, so an edited layout, or one that failed, stays on screen.
             if (GetEdit)
             {
                 
                 rptData.Rid = GetId;
                 id = xClass.SaveItem(2, ref rptData, ref qStr);
-                MessageBox.Show("Save data successful.");
+                if (id > 0)
+                {
+                    MessageBox.Show("Save data successful.");
+                }
             }
             else
             {
                 id = xClass.SaveItem(1, ref rptData, ref qStr);
-                MessageBox.Show("Save data successful.");
-                ClearText();
+                if (id > 0)
+                {
+                    MessageBox.Show("Save data successful.");
+                    ClearText();
+                }
             }
 
             // GetId takes the returned id only when it is positive. GetEdit is not changed here.

@@ -176,9 +176,10 @@ namespace RenmeTor
                                                     + "@TemplateId, @DetailFontSize, @FooterFontSize, @HeaderFontSize, @QrFontSize,"
                                                     + "@ReportFooter,@HeaderHi,@footerHi) ";
 
-                // This replaces the command created at declaration, and the finally block disposes
-                // only this one. The command has to join mySqlTrans because the open transaction
-                // is on the same connection.
+                // The command created at declaration is disposed before this one replaces it, and
+                // the finally block disposes this one. The command has to join mySqlTrans because
+                // the open transaction is on the same connection.
+                SMDCom_DB.Dispose();
                 SMDCom_DB = new SqlCommand(QS, clsModule.DB_SQLConn, clsModule.mySqlTrans);
                 {
 
@@ -272,10 +273,13 @@ namespace RenmeTor
                     SMDCom_DB.Parameters.AddWithValue("@FooterHi", Item.FooterHi);
 
                     SMDCom_DB.ExecuteNonQuery();
-                    // The new RID is taken as the current largest RID in the table, read after the
-                    // insert within the same transaction. It is not read back from the inserted
-                    // row itself.
-                    IID = Get_IID_Cost(0);
+                    // The new RID is read back from the inserted row itself, found by its GUID, so
+                    // a row added meanwhile by another client is not taken for it.
+                    using (SqlCommand SComm_DB4 = new SqlCommand("Select RID From tblReportsOffline Where ID = @ID", clsModule.DB_SQLConn, clsModule.mySqlTrans))
+                    {
+                        SComm_DB4.Parameters.AddWithValue("@ID", myuuid);
+                        IID = clsModule.ToInt32(SComm_DB4.ExecuteScalar());
+                    }
 
                     // Every detail row gets a fresh Id and is tied to the new header twice: by the
                     // GUID text and by the integer RID. Both links have to be set before
@@ -286,10 +290,12 @@ namespace RenmeTor
                         i.ReportOfflineId = myuuid.ToString();
                         i.Rid = IID;
                     }
-                    // Exceptions inside SaveReportDetails are caught there and it returns false.
-                    // Its result is not checked, so a failed detail insert does not by itself make
-                    // AddItem return 0.
-                    SaveReportDetails(Item.Details);
+                    // Exceptions inside SaveReportDetails are caught there and it returns false. A
+                    // failed detail insert then fails the add, so SaveItem rolls the header back.
+                    if (!SaveReportDetails(Item.Details))
+                    {
+                        throw new Exception(clsModule.Sty_Ar ? "خطأ في حفظ أعمدة التقرير ؟" : "Error to save report columns ?");
+                    }
                     SMDCom_DB.Parameters.Clear();
                 }
 
@@ -351,6 +357,7 @@ namespace RenmeTor
         /// </summary>
         private bool SaveReportDetails(List<clsReportDataDetail> data)
         {
+            // Not used for the inserts; disposed in the finally block.
             SqlCommand comm = clsModule.DB_SQLConn.CreateCommand();
             try
             {
@@ -377,6 +384,7 @@ namespace RenmeTor
                     SComm_DB2.Parameters.AddWithValue("@Rid", item.Rid);
                     SComm_DB2.ExecuteNonQuery();
                     SComm_DB2.Parameters.Clear();
+                    SComm_DB2.Dispose();
                 }
 
                 return true;
@@ -387,6 +395,10 @@ namespace RenmeTor
                 // value.
                 MessageBox.Show(ex.Message);
                 return false;
+            }
+            finally
+            {
+                comm.Dispose();
             }
         }
 
@@ -516,6 +528,7 @@ namespace RenmeTor
                     SComm_DB1.Parameters.AddWithValue("@FooterHi", Item.FooterHi);
                     SComm_DB1.ExecuteNonQuery();
                     SComm_DB1.Parameters.Clear();
+                    SComm_DB1.Dispose();
 
 
                     // On success the returned value is the caller's own RID, since an update does
@@ -534,9 +547,12 @@ namespace RenmeTor
                     // current list is inserted. An empty Details list therefore leaves the
                     // template with no columns.
                     clsDbase.SaveAnyDataTable("Delete FROM tblReportOfflineDetail WHERE ReportOfflineId ='" + IID2 + "'");
-                    // Its false result on a failed insert is not checked, in the same way as in
-                    // AddItem.
-                    SaveReportDetails(Item.Details);
+                    // A failed insert fails the edit, as in AddItem, so SaveItem rolls back the
+                    // delete and the update.
+                    if (!SaveReportDetails(Item.Details))
+                    {
+                        throw new Exception(clsModule.Sty_Ar ? "خطأ في حفظ أعمدة التقرير ؟" : "Error to save report columns ?");
+                    }
 
 
                 }
@@ -550,6 +566,10 @@ namespace RenmeTor
                 IID = 0;
                 Msg = ex.Message;
                 return IID;
+            }
+            finally
+            {
+                SMDCom_DB.Dispose();
             }
         }
 
@@ -725,6 +745,7 @@ namespace RenmeTor
                 SqlCommand SComm_DB3 = new SqlCommand("Delete from tblReportsOffline Where Rid = @Rid", clsModule.DB_SQLConn, clsModule.mySqlTrans);
                 SComm_DB3.Parameters.AddWithValue("@Rid", ItemID);
                 SComm_DB3.ExecuteNonQuery();
+                SComm_DB3.Dispose();
                 return 1;
             }
             catch (System.Exception ex)

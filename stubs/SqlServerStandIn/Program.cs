@@ -4,6 +4,7 @@
 // sp_executesql, transaction manager requests (begin, commit, rollback), typed result columns and
 // rows, row counts, and an ERROR token when a statement fails. Every statement is handed to SQLite,
 // which keeps the data in a file; only the T-SQL that RenmeTor's SQL and schema use is translated.
+// As in SQL Server, text longer than its nvarchar(n) column is refused.
 //
 // Usage: SqlServerStandIn <port> <database file> <schema file>
 // The schema (T-SQL) is run when the database file is new.
@@ -53,6 +54,8 @@ static class TSql
         sql = Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?\s+PRIMARY\s+KEY",
             "INTEGER PRIMARY KEY AUTOINCREMENT", Options);
         sql = Regex.Replace(sql, @"\(\s*max\s*\)", "", Options);
+        // SQL Server refuses text longer than its column holds; SQLite would keep it.
+        sql = Regex.Replace(sql, @"\b(\w+)\s+(n?varchar\s*\(\s*(\d+)\s*\))", "$1 $2 CHECK (length($1) <= $3)", Options);
         Match top = Regex.Match(sql, @"^\s*select\s+top\s*\(?\s*(\d+)\s*\)?\s+(.*?)[\s;]*$", Options);
         if (top.Success)
         {

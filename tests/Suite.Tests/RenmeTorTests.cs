@@ -296,6 +296,41 @@ namespace Suite.Tests
             Assert.Empty(clsDbase.GetAnyDataTable("Select RID from tblReportsOffline Where ENa = '" + name + "'").Rows);
         }
 
+        /// <summary>
+        /// A column header longer than the 200 characters its column holds makes that column's
+        /// insert fail.
+        /// </summary>
+        [Fact]
+        public void FailedColumnInsert_OnSave_StoresNothingAndKeepsTheForm()
+        {
+            string name = NewName();
+            Fill(name);
+            AddColumn("total", new string('x', 201), "90");
+
+            Save();
+
+            Assert.Equal(name, Text("txtENa"));
+            Assert.DoesNotContain(List.Items.Cast<clsModule.ItemData>(), i => i.Text == name);
+            Assert.Empty(clsDbase.GetAnyDataTable("Select RID from tblReportsOffline Where ENa = '" + name + "'").Rows);
+        }
+
+        [Fact]
+        public void FailedColumnInsert_OnEdit_KeepsTheStoredLayoutAndColumns()
+        {
+            string name = NewName();
+            Fill(name);
+            Save();
+            int rid = RidOf(name);
+            Open(name);
+
+            Type("txtLHeader1", "Changed");
+            Grid.Rows[0].Cells["ColHeader"].Value = new string('x', 201);
+            Save();
+
+            Assert.Equal("Left header", Stored(rid)["LHead1"]);
+            Assert.Equal(new[] { "1:code/Code/80", "2:price/Price/120" }, Columns(rid));
+        }
+
         [Fact]
         public void Voucher_OffersTheVoucherColumns()
         {
@@ -351,6 +386,19 @@ namespace Suite.Tests
             Get<Button>("button6").PerformClick();
 
             Assert.Equal(new[] { "price" }, Grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
+        }
+
+        [Fact]
+        public void Details_DelOnTheNewRowOrWithNoCurrentCell_RemovesNothing()
+        {
+            AddColumn("code", "Code", "80");
+
+            Grid.CurrentCell = Grid.Rows[Grid.Rows.Count - 1].Cells[0];
+            Get<Button>("button6").PerformClick();
+            Grid.CurrentCell = null;
+            Get<Button>("button6").PerformClick();
+
+            Assert.Equal(new[] { "code" }, Grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
         }
 
         [Fact]
