@@ -380,7 +380,6 @@ namespace RenmeTor
                 return;
             }
             int xType = clsModule.ToInt32(((clsModule.ItemData)cmbType.SelectedItem).ComboID);
-            int rw = dataGridView1.CurrentCell.RowIndex;
             try
             {
                 ((DataGridViewComboBoxColumn)dataGridView1.Columns[0]).Items.Clear();
@@ -698,7 +697,7 @@ namespace RenmeTor
             }
 
             List<clsReportDataDetail> xList = new List<clsReportDataDetail>();
-            clsReportDataDetail xData = new clsReportDataDetail();
+            clsReportDataDetail xData;
             int seq = 1;
             // Rows includes the grid's new-row placeholder. Its empty ColName makes the check
             // below skip it.

@@ -579,7 +579,6 @@ namespace RenmeTor
         private void ReadItem(int Id0, ref clsReportData Info)
         {
             DataTable Dt = new DataTable();
-            DataTable Dt1 = new DataTable();
             string QS = "";
 
             clsReportData mInfo = new clsReportData();
@@ -689,7 +688,7 @@ namespace RenmeTor
                                     "' ORDER BY RowNumber";
                 Dt = clsDbase.GetAnyDataTable(QS);
                 List<clsReportDataDetail> DetailsMDdt = new List<clsReportDataDetail>();
-                clsReportDataDetail _ReportDetails = new clsReportDataDetail();
+                clsReportDataDetail _ReportDetails;
                 if (Dt.Rows.Count >= 1)
                 {
                     foreach (DataRow dr in Dt.Rows)
@@ -751,9 +750,8 @@ namespace RenmeTor
             {
                 // An exception returns 0 with its message in Msg, which SaveItem passes back
                 // through the caller's Msg.
-                int R = 0;
                 Msg = ex.Message;
-                return R;
+                return 0;
             }
         }
 

@@ -90,7 +90,7 @@ namespace QRCreate
         {
             hexString = hexString.Replace("0x", "");
             byte[] byteArray = new byte[hexString.Length / 2];
-            for (int counter = 0; counter < hexString.Length; counter++, counter++)
+            for (int counter = 0; counter < hexString.Length; counter += 2)
             {
                 try
                 {
@@ -150,9 +150,6 @@ namespace QRCreate
         private string GetHexValue(int t, int l, string data)
         {
 
-            Encoding win1252 = Encoding.GetEncoding(1252);
-            Encoding win1256 = Encoding.GetEncoding(1256);
-
             string strlL = "";
             string strlT = "";
             string HexData = "";
@@ -205,15 +202,11 @@ namespace QRCreate
         }
         private byte[] ConvertImageToByteArray(Image imageToConvert, ImageFormat formatOfImage)
         {
-            byte[] Ret; try
+            using (MemoryStream ms = new MemoryStream())
             {
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    imageToConvert.Save(ms, formatOfImage); Ret =
-               ms.ToArray();
-                }
+                imageToConvert.Save(ms, formatOfImage);
+                return ms.ToArray();
             }
-            catch (Exception) { throw; } return Ret;
         }
     }
 }
