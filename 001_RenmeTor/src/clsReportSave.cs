@@ -321,7 +321,7 @@ namespace RenmeTor
         /// Reads the highest RID in tblReportsOffline. Both branches build the same query, so T0
         /// has no effect on the result. Returns 0 if the table yields no row or the query throws.
         /// </summary>
-        private int Get_IID_Cost(int T0)
+        private int Get_Max_RID(int T0)
         {
             int Max_ID = 0;
 
@@ -409,7 +409,7 @@ namespace RenmeTor
         public int EditItem(clsReportData Item, ref int ID, ref string Msg)
         {
             int IID = 0;
-            string IID2 = "";
+            string ReportOfflineId = "";
             DataTable Dt = new DataTable();
             SqlCommand SMDCom_DB = clsModule.DB_SQLConn.CreateCommand();
 
@@ -439,7 +439,7 @@ namespace RenmeTor
                                "Where RID =" + Item.Rid;
                     // The header's GUID is kept as text so the delete and the new detail rows use
                     // the same ReportOfflineId format.
-                    IID2 = clsModule.ToString(Dt.Rows[0]["ID"]);
+                    ReportOfflineId = clsModule.ToString(Dt.Rows[0]["ID"]);
 
 
                     SqlCommand SComm_DB1 = new SqlCommand(QS, clsModule.DB_SQLConn, clsModule.mySqlTrans);
@@ -539,13 +539,13 @@ namespace RenmeTor
                     foreach (clsReportDataDetail item in Item.Details)
                     {
                         item.Id = Guid.NewGuid();
-                        item.ReportOfflineId = IID2;
+                        item.ReportOfflineId = ReportOfflineId;
                         item.Rid = IID;
                     }
                     // All existing column rows for this template are removed first, then the
                     // current list is inserted. An empty Details list therefore leaves the
                     // template with no columns.
-                    clsDbase.SaveAnyDataTable("Delete FROM tblReportOfflineDetail WHERE ReportOfflineId ='" + IID2 + "'");
+                    clsDbase.SaveAnyDataTable("Delete FROM tblReportOfflineDetail WHERE ReportOfflineId ='" + ReportOfflineId + "'");
                     // A failed insert fails the edit, as in AddItem, so SaveItem rolls back the
                     // delete and the update.
                     if (!SaveReportDetails(Item.Details))

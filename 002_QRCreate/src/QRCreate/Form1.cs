@@ -150,20 +150,20 @@ namespace QRCreate
         private string GetHexValue(int t, int l, string data)
         {
 
-            string strlL = "";
-            string strlT = "";
+            string strLength = "";
+            string strTag = "";
             string HexData = "";
 
-            strlT = t.ToString("X");
-            if (strlT.Length < 2)
+            strTag = t.ToString("X");
+            if (strTag.Length < 2)
             {
-                strlT = "0" + strlT;
+                strTag = "0" + strTag;
             }
 
-            strlL = data.Length.ToString("X");
-            if (strlL.Length < 2)
+            strLength = data.Length.ToString("X");
+            if (strLength.Length < 2)
             {
-                strlL = "0" + strlL;
+                strLength = "0" + strLength;
             }
             // Each char becomes its UTF-16 code in at least two hex digits, so "AB" with tag 4
             // gives "0402" + "4142".
@@ -176,13 +176,13 @@ namespace QRCreate
             {
                 var bytes = Encoding.UTF8.GetBytes(data);
                 HexData = Byte2String(bytes);
-                strlL = bytes.Length.ToString("X");
-                if (strlL.Length < 2)
+                strLength = bytes.Length.ToString("X");
+                if (strLength.Length < 2)
                 {
-                    strlL = "0" + strlL;
+                    strLength = "0" + strLength;
                 }
             }
-            HexData = strlT + strlL + HexData;
+            HexData = strTag + strLength + HexData;
             return HexData;
 
         }
