@@ -126,8 +126,7 @@ namespace RenmeTor
         public int AddItem(clsReportData Item, ref int ID, ref string Msg)
         {
             string QS = "";
-            DataTable Dt = new DataTable();
-            SqlCommand SMDCom_DB = clsModule.DB_SQLConn.CreateCommand();
+            SqlCommand SMDCom_DB = null;
 
             int IID = 0;
             // The GUID becomes the row's ID column. The same value, as text, links each detail row
@@ -137,9 +136,6 @@ namespace RenmeTor
 
             try
             {
-                // Runs with an empty query string, and its result is not used afterwards.
-                Dt = clsDbase.GetAnyDataTable(QS);
-
                 //---------------
                 QS = "INSERT INTO tblReportsOffline(ID, IsDeleted, BranchId, ANa, ENa, reportTypeCode, LHead1, "
                                                     + "LHead2, LHead3, LHead4, LHead5, MHead1, RHead1, RHead2, RHead3, "
@@ -175,10 +171,8 @@ namespace RenmeTor
                                                     + "@TemplateId, @DetailFontSize, @FooterFontSize, @HeaderFontSize, @QrFontSize,"
                                                     + "@ReportFooter,@HeaderHi,@footerHi) ";
 
-                // The command created at declaration is disposed before this one replaces it, and
-                // the finally block disposes this one. The command has to join mySqlTrans because
-                // the open transaction is on the same connection.
-                SMDCom_DB.Dispose();
+                // The finally block disposes the command. It has to join mySqlTrans because the open
+                // transaction is on the same connection.
                 SMDCom_DB = new SqlCommand(QS, clsModule.DB_SQLConn, clsModule.mySqlTrans);
                 {
 
@@ -311,7 +305,7 @@ namespace RenmeTor
             }
             finally
             {
-                SMDCom_DB.Dispose();
+                SMDCom_DB?.Dispose();
             }
         }
 
@@ -356,8 +350,6 @@ namespace RenmeTor
         /// </summary>
         private bool SaveReportDetails(List<clsReportDataDetail> data)
         {
-            // Not used for the inserts; disposed in the finally block.
-            SqlCommand comm = clsModule.DB_SQLConn.CreateCommand();
             try
             {
                 foreach (clsReportDataDetail item in data)
@@ -395,10 +387,6 @@ namespace RenmeTor
                 MessageBox.Show(ex.Message);
                 return false;
             }
-            finally
-            {
-                comm.Dispose();
-            }
         }
 
         /// <summary>
@@ -411,7 +399,6 @@ namespace RenmeTor
             int IID = 0;
             string ReportOfflineId = "";
             DataTable Dt = new DataTable();
-            SqlCommand SMDCom_DB = clsModule.DB_SQLConn.CreateCommand();
 
             Msg = "";
             try
@@ -565,10 +552,6 @@ namespace RenmeTor
                 IID = 0;
                 Msg = ex.Message;
                 return IID;
-            }
-            finally
-            {
-                SMDCom_DB.Dispose();
             }
         }
 
