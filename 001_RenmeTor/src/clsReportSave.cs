@@ -312,39 +312,6 @@ namespace RenmeTor
 
 
         /// <summary>
-        /// Reads the highest RID in tblReportsOffline. Both branches build the same query, so T0
-        /// has no effect on the result. Returns 0 if the table yields no row or the query throws.
-        /// </summary>
-        private int Get_Max_RID(int T0)
-        {
-            int Max_ID = 0;
-
-            string QS = "";
-
-            if (T0 == 0)
-            {
-                QS = "Select  max(RID)as MAX_ID from tblReportsOffline ";
-            }
-            else
-            {
-                QS = "Select  max(RID)as MAX_ID from tblReportsOffline ";
-            }
-
-            try
-            {
-                DataTable DT = clsDbase.GetAnyDataTable(QS);
-                if (DT.Rows.Count >= 1)
-                {
-                    Max_ID = clsModule.ToInt32(DT.Rows[0]["MAX_ID"]);
-                }
-            }
-            catch (Exception)
-            {
-                return 0;
-            }
-            return Max_ID;
-        }
-        /// <summary>
         /// Inserts each detail row, in list order, on the shared connection and transaction. Rows
         /// are not checked for duplicates. An empty list inserts nothing and returns true.
         /// </summary>
